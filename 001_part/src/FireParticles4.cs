@@ -2,6 +2,7 @@ using UnityEngine;
 
 [System.Serializable]
 public partial class FireParticles4 : MonoBehaviour {
+	public GameObject ParticleA;
 	
 	public virtual void Update ()
 	{
