@@ -100,7 +100,7 @@ public static class Time
 	public static void Advance(float seconds)
 	{
 		time += seconds * timeScale;
-		while (due.TryPeek(out var run, out float at) && at <= time)
+		while (due.TryPeek(out _, out float at) && at <= time)
 			due.Dequeue()();
 	}
 }
