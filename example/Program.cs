@@ -7,7 +7,7 @@ public static class Program
 	public static List<string> Lines = new();
 
 	// A new scene; each object field of the script gets an object.
-	public static T Scene<T>(string scene) where T : MonoBehaviour, new()
+	static T Scene<T>(string scene) where T : MonoBehaviour, new()
 	{
 		Application.LoadLevel(scene);
 		new GameObject("camera") { tag = "MainCamera" }.AddComponent<Camera>();
@@ -17,7 +17,7 @@ public static class Program
 		return script;
 	}
 
-	public static void Frame(MonoBehaviour script, KeyCode key = 0, int click = -1, int touches = 0)
+	static void Frame(MonoBehaviour script, KeyCode key = 0, int click = -1, int touches = 0)
 	{
 		Input.key = key;
 		Input.mouseButton = click;
@@ -92,7 +92,6 @@ public static class Program
 			var s = Scene<gamesetup>(scene);
 			s.pausePanel.SetActive(false);
 			s.joystick.AddComponent<EasyJoystick>();
-			s.mainCam = Camera.main;
 			s.gameObject.SendMessage("Start");
 			if (key == KeyCode.Return)
 				Lines.Add("Walls: " + string.Concat(new[] { s.leftWall, s.rightWall, s.topWall, s.bottomWall }.Select(w => Seen(w.size, w.center))));

@@ -24,7 +24,7 @@ public class Object
 	bool destroyed;
 	public static implicit operator bool(Object o) => o is { destroyed: false };
 	public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => new GameObject(original.name + "(Clone)") { transform = { position = position } };
-	public static void Destroy(Object obj, float t) => Time.After(t, () => { obj.destroyed = true; GameObject.scene.Remove(obj as GameObject); });
+	public static void Destroy(Object obj, float t) => Time.After(t, () => obj.destroyed = true);
 }
 
 public class GameObject : Object
