@@ -60,6 +60,7 @@ public static class Program
 			var t = Scene<TutorialHandler>("Tutorial");
 			t.joystickTip.AddComponent<Renderer>();
 			t.lineTip.SetActive(false);
+			t.enemyGroupRight.SetActive(false);
 			var scoring = t.gui.AddComponent<Scoring>();
 			t.gameObject.SendMessage("Start");
 			seen = "";
@@ -72,7 +73,7 @@ public static class Program
 				Time.Advance(seconds);
 				seen += Seen(t.joystickTip.GetComponent<Renderer>().alpha, t.joystickAnimation, t.lineTip, t.enemyGroupLeft, t.joystick, t.levelCompleted);
 			}
-			Lines.Add($"Tutorial, Attempt {attempt}: " + seen + Seen(PlayerPrefs.GetInt("Attempt"), PlayerPrefs.GetString("TutorialCompleted")));
+			Lines.Add($"Tutorial, Attempt {attempt}: " + seen + Seen(PlayerPrefs.GetInt("Attempt"), PlayerPrefs.GetString("TutorialCompleted"), t.enemyGroupRight));
 		}
 
 		var yes = Scene<Yes>("Home");

@@ -59,6 +59,7 @@ public class TutorialHandler : MonoBehaviour
 	void ActivateSpawners()
 	{
 		enemyGroupLeft.SetActive(true);
+		enemyGroupRight.SetActive(true);
 	}
 	
 	void ShowNotification()
